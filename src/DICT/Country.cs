@@ -1,0 +1,137 @@
+using System;
+using Model.Interface;
+using System.Xml;
+using ZYUtilTools;
+
+
+
+namespace Model.DICT
+{
+    /// <summary>
+    /// Country dictionary entry with its XML form and the IDICTFull lookups.
+    /// </summary>
+    public class Country:IDICTFull
+    {
+        #region Model
+        /// <summary>
+        /// 城市编码
+        /// </summary>
+        public string CountryId
+        {
+            set;    get;
+        }
+        /// <summary>
+        /// 城市名
+        /// </summary>
+        public string CountryName
+        {
+            set;      get;
+        }
+        /// <summary>
+        /// 输入码
+        /// </summary>
+        public string InputCode
+        {
+            set;        get;
+        }
+        /// <summary>
+        /// 汉字全拼
+        /// </summary>
+        public string FullCode
+        {
+            set;    get;
+        }
+
+        /// <summary>
+        /// 排序号
+        /// </summary>
+        public int OrderNo
+        {
+            set;get;
+        }
+
+        /// <summary>
+        /// 有效标识
+        /// </summary>
+        public bool IsInvalid
+        {
+            set;get;
+        }
+
+        /// <summary>
+        /// Writes six child elements under /root; InitByXML reads the same names.
+        /// </summary>
+        public XmlDocument ToXML()
+        {
+            XmlDocument xmldoc = new XmlDocument();
+            XmlDeclaration xmldecl;  
+            xmldecl = xmldoc.CreateXmlDeclaration("1.0", "utf-8", null);
+            xmldoc.AppendChild(xmldecl);
+            xmldoc.AppendChild(xmldoc.CreateNode(XmlNodeType.Element, "root", null));
+            XmlNode xml = xmldoc.SelectSingleNode("/root");
+            XMLHelper.CreateSingleElement(xml, "CountryId", CountryId);
+            XMLHelper.CreateSingleElement(xml, "CountryName", CountryName);
+            XMLHelper.CreateSingleElement(xml, "InputCode", InputCode);
+            XMLHelper.CreateSingleElement(xml, "FullCode", FullCode);
+            XMLHelper.CreateSingleElement(xml, "OrderNo", OrderNo.ToString());
+            // Written as "1" or "0".
+            XMLHelper.CreateSingleElement(xml, "IsInvalid", IsInvalid ? "1" : "0");
+            return xmldoc;
+        }
+
+        /// <summary>
+        /// Returns true only on success; any failure throws.
+        /// </summary>
+        public bool InitByXML(XmlDocument xmldoc)
+        {
+            XmlNode xml = xmldoc.SelectSingleNode("/root");
+            try
+            {
+                CountryId = xml.SelectSingleNode("CountryId").InnerText;
+                CountryName = xml.SelectSingleNode("CountryName").InnerText;
+                InputCode = xml.SelectSingleNode("InputCode").InnerText;
+                FullCode = xml.SelectSingleNode("FullCode").InnerText;
+                // Throws on an empty or non-numeric order number.
+                OrderNo = int.Parse(xml.SelectSingleNode("OrderNo").InnerText);
+                // Only "1" reads as true.
+                IsInvalid = xml.SelectSingleNode("IsInvalid").InnerText == "1";
+                return true;
+            }
+            catch
+            {
+                // Any failure is rewrapped in this message.
+                throw new Exception("使用XML初始化实体类失败");
+            }
+        }
+        #endregion
+
+
+        #region IDICTFull 成员
+
+        public string GetId()
+        {
+            // Throws if CountryId is null.
+            return this.CountryId.ToString() ;
+        }
+
+        public string GetName()
+        {
+            return this.CountryName;
+        }
+
+        public string GetInputCode()
+        {
+            return this.InputCode;
+        }
+
+        /// <summary>
+        /// Returns the full pinyin code.
+        /// </summary>
+        public string GetInputFullCode()
+        {
+            return this.FullCode; ;
+        }
+
+        #endregion
+    }
+}
