@@ -191,8 +191,8 @@ namespace Model
                 PatName = root.SelectSingleNode("OutPatName").InnerText;
                 TreatTimes = int.Parse(root.SelectSingleNode("TreatTimes").InnerText);
                 Sex = root.SelectSingleNode("Sex").InnerText;
-                // Expects exactly yyyy-MM-dd after trimming, for example 1990-05-01.
-                Birthdate = DateTime.ParseExact(root.SelectSingleNode("Birthdate").InnerText.Trim(), "yyyy-MM-dd", null);
+                // Expects exactly yyyy-MM-dd HH:mm:ss after trimming, the form ToXML writes.
+                Birthdate = DateTime.ParseExact(root.SelectSingleNode("Birthdate").InnerText.Trim(), "yyyy-MM-dd HH:mm:ss", null);
                 InputCode = root.SelectSingleNode("InputCode").InnerText;
                 FullCode = root.SelectSingleNode("FullCode").InnerText;
                 ChargeClassId = int.Parse(root.SelectSingleNode("ChargeClassId").InnerText);
