@@ -179,8 +179,8 @@ namespace Model
                 ageStr = value;
                 string num = "";
                 int length = value.Length;
-                // A single character is ignored, so "5" keeps the previous number and unit.
-                if (length > 1)
+                // Any non-empty text is parsed, so "5" gives 5岁.
+                if (length > 0)
                 {
                     //去除年龄后面的单位
                     for (int i = length - 1; i > -1; i--)

@@ -87,8 +87,8 @@ namespace Model.DICT
             XmlNode root = xmldoc.SelectSingleNode("/root");
             try
             {
-                // Goes through int.Parse, so this text must be an integer within the Int32 range.
-                id = int.Parse(root.SelectSingleNode("Id").InnerText);
+                // Goes through decimal.Parse, so ids such as 12.5 or 3000000000 read back.
+                id = decimal.Parse(root.SelectSingleNode("Id").InnerText);
                 name = root.SelectSingleNode("Name").InnerText;
                 return true;
             }

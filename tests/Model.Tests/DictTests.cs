@@ -40,6 +40,43 @@ namespace Model.Tests
             Assert.Equal("Other", nation.ToXML().SelectSingleNode("/root/DictType").InnerText);
         }
 
+        private class Fee : AbstractDictDecimal
+        {
+            public Fee() : base(HisDictType.Other) { }
+            public Fee(decimal id, string name) : base(HisDictType.Other, id, name) { }
+        }
+
+        [Fact]
+        public void DecimalDictionaryReadsBackAFractionalId()
+        {
+            Fee fee = new Fee();
+
+            Assert.True(fee.InitByXML(new Fee(12.5m, "挂号费").ToXML()));
+
+            Assert.Equal("12.5", fee.Id);
+            Assert.Equal(12.5m, fee.IdParseDecimal);
+            Assert.Equal("挂号费", fee.Name);
+        }
+
+        [Fact]
+        public void SexLooksUpAndRoundTripsItsOwnXml()
+        {
+            Sex sex = new Sex(1, "男") { InputCode = "N", FullCode = "NAN", OrderNo = 2, IsInvalid = true };
+            Assert.Equal("1", sex.GetId());
+            Assert.Equal("男", sex.GetName());
+            Assert.Equal("N", sex.GetInputCode());
+            Assert.Equal("NAN", sex.GetInputFullCode());
+            Assert.Equal("1", ((IModel)sex).ToXML().SelectSingleNode("/root/Id").InnerText);
+
+            Sex copy = new Sex();
+            Assert.True(copy.IntiByXML(sex.ToXML()));
+
+            Assert.Equal("1", sex.ToXML().SelectSingleNode("/root/SexId").InnerText);
+            Assert.True(copy.IsInvalid);
+            Assert.Equal(2, copy.OrderNo);
+            Assert.Equal(sex.ToXML().OuterXml, copy.ToXML().OuterXml);
+        }
+
         [Fact]
         public void RegionDictionariesLookUpAndRoundTrip()
         {

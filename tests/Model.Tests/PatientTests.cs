@@ -24,6 +24,63 @@ namespace Model.Tests
             return pat;
         }
 
+        [Theory]
+        [InlineData("3月", 3, "月")]
+        [InlineData("12小时", 12, "小时")]
+        [InlineData("12时", 12, "小时")]
+        [InlineData("2天", 2, "天")]
+        [InlineData("2日", 2, "天")]
+        [InlineData("30分钟", 30, "分")]
+        [InlineData("30分", 30, "分")]
+        [InlineData("25岁", 25, "岁")]
+        [InlineData("5", 5, "岁")]
+        public void AgeTextGivesNumberAndUnit(string age, double ageVal, string unit)
+        {
+            OutPAT pat = new OutPAT();
+
+            pat.Age = age;
+
+            Assert.Equal(ageVal, pat.AgeVal);
+            Assert.Equal(unit, pat.AgeUnitType);
+            Assert.Equal((int)ageVal + unit, pat.Age);
+        }
+
+        [Theory]
+        [InlineData(400 * 24.0, "岁", 400 / 365.0, "1岁1月")]
+        [InlineData(45 * 24.0, "月", 1.5, "1月15天")]
+        [InlineData(3 * 24 + 5.5, "天", 3.229, "3天5小时")]
+        [InlineData(5.0, "小时", 5.0, "300分钟")]
+        [InlineData(0.5, "分", 30.0, "30分钟")]
+        public void BirthdateGivesUnitAgeAndDetailAge(double hoursAgo, string unit, double ageVal, string detailAge)
+        {
+            OutPAT pat = new OutPAT();
+
+            pat.Birthdate = DateTime.Now.AddHours(-hoursAgo);
+
+            Assert.Equal(unit, pat.AgeUnitType);
+            Assert.Equal(ageVal, pat.AgeVal, 0.001);
+            Assert.Equal(detailAge, pat.DetailAge);
+        }
+
+        [Fact]
+        public void AgeValMovesBirthdateAndUnitChangeConvertsAgeVal()
+        {
+            OutPAT pat = new OutPAT();
+
+            pat.AgeUnitType = "月";
+            pat.AgeVal = 2;
+            Assert.InRange(pat.Birthdate, DateTime.Now.AddMonths(-2).AddSeconds(-5), DateTime.Now.AddMonths(-2));
+            Assert.Equal("2月", pat.Age);
+
+            pat.Birthdate = DateTime.Now.AddDays(-60);
+            pat.AgeUnitType = "天";
+            Assert.Equal(60, pat.AgeVal, 0.001);
+            pat.AgeVal = 2.5;
+            Assert.InRange(pat.Birthdate, DateTime.Now.AddHours(-60).AddSeconds(-5), DateTime.Now.AddHours(-60));
+            pat.AgeUnitType = "小时";
+            Assert.Equal(60, pat.AgeVal, 0.001);
+        }
+
         [Fact]
         public void OutPatRoundTripsThroughXml()
         {

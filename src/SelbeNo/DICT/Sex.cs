@@ -37,11 +37,10 @@ namespace SelbeNo.DICT
 
 
         /// <summary>
-        /// Passes id and name to the base class only; SexId and SexName on this class are not set
-        /// by this constructor.
+        /// Passes id and name to the base class and sets SexId and SexName to the same values.
         /// </summary>
         public Sex(int id, string name)
-            :base(HisDictType.RCSex,id,name) {}
+            :base(HisDictType.RCSex,id,name) { SexId = id; SexName = name; }
 
         public int SexId
         {
