@@ -169,8 +169,8 @@ namespace Model
         public string NativePlaceId { get; set; }
         public int NationId { get; set; }
         /// <summary>
-        /// Parses text such as "3月" into number 3 and unit 月; no unit or an unknown one falls back
-        /// to 岁.
+        /// Parses text such as "3月" into number 3 and unit 月, then moves Birthdate back to match; no
+        /// unit or an unknown one falls back to 岁.
         /// </summary>
         public string Age
         {
@@ -214,6 +214,8 @@ namespace Model
                             break;
                         }
                     }
+                    // 按解析出的年龄回推出生日期
+                    AgeVal = ageVal;
                 }
 
 

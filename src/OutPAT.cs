@@ -125,14 +125,14 @@ namespace Model
             xmldoc.AppendChild(xmldoc.CreateNode(XmlNodeType.Element, "root", null));
             XmlNode root = xmldoc.SelectSingleNode("/root");
             // 创建自动标识列
-            XMLHelper.CreateSingleElement(root, "OutPatId", OutPatId.ToString());
+            XMLHelper.CreateSingleElement(root, "OutPatId", OutPatId);
             XMLHelper.CreateSingleElement(root, "OutCardId", OutCardId.ToString());
             XMLHelper.CreateSingleElement(root, "OutPatCode", OutPatCode);
             // The element is named OutPatName but holds PatName; InitByXML reads it back from the
             // same name.
             XMLHelper.CreateSingleElement(root, "OutPatName", PatName);
             XMLHelper.CreateSingleElement(root, "TreatTimes", TreatTimes.ToString());
-            XMLHelper.CreateSingleElement(root, "Sex", Sex.ToString());
+            XMLHelper.CreateSingleElement(root, "Sex", Sex);
             // Written with date and time, for example 1990-05-01 00:00:00.
             XMLHelper.CreateSingleElement(root, "Birthdate", Birthdate.ToString("yyyy-MM-dd HH:mm:ss"));
             XMLHelper.CreateSingleElement(root, "InputCode", InputCode);

@@ -152,7 +152,7 @@ namespace Model
 				Password = root.SelectSingleNode("password").InnerText;
 				InputCode = root.SelectSingleNode("inputCode").InnerText;
 				FullCode = root.SelectSingleNode("fullCode").InnerText;
-				UserClassId = int.Parse(root.SelectSingleNode("userClassId").InnerText);
+				UserClassId = root.SelectSingleNode("userClassId").InnerText == "" ? (int?)null : int.Parse(root.SelectSingleNode("userClassId").InnerText);
 				OrderNo = int.Parse(root.SelectSingleNode("orderNo").InnerText);
 				IsInvalid = root.SelectSingleNode("isInvalid").InnerText == "1";
 				BlackPic = Convert.FromBase64String(root.SelectSingleNode("blackPic").InnerText);
@@ -161,9 +161,9 @@ namespace Model
                 UserMemo = root.SelectSingleNode("UserMemo").InnerText;
                 UserLevel = int.Parse(root.SelectSingleNode("UserLevel").InnerText);
 			}
-			catch
+			catch (Exception ex)
 			{
-				throw new Exception("使用XML初始化实体类失败");
+				throw new Exception("使用XML初始化实体类失败", ex);
 			}
 			return true;
 		}

@@ -79,6 +79,9 @@ namespace Model.Tests
             Assert.InRange(pat.Birthdate, DateTime.Now.AddHours(-60).AddSeconds(-5), DateTime.Now.AddHours(-60));
             pat.AgeUnitType = "小时";
             Assert.Equal(60, pat.AgeVal, 0.001);
+
+            pat.Age = "25";
+            Assert.InRange(pat.Birthdate, DateTime.Now.AddYears(-25).AddSeconds(-5), DateTime.Now.AddYears(-25));
         }
 
         [Fact]
@@ -94,6 +97,8 @@ namespace Model.Tests
             Assert.Equal(20001m, copy.OutCardId);
             Assert.True(copy.IsInvalid);
             Assert.Equal(pat.ToXML().OuterXml, copy.ToXML().OuterXml);
+            Assert.True(copy.InitByXML(new OutPAT().ToXML()));
+            Assert.Equal("", copy.OutPatId);
         }
 
         [Fact]

@@ -32,6 +32,8 @@ namespace Model.Tests
             Assert.Equal(user.Password, copy.Password);
             Assert.Equal(new byte[] { 1, 2 }, copy.BlackPic);
             Assert.Equal(user.ToXML().OuterXml, copy.ToXML().OuterXml);
+            Assert.True(copy.InitByXML(new User().ToXML()));
+            Assert.Null(copy.UserClassId);
 
             SystemUser systemUser = new SystemUser
             {
