@@ -55,15 +55,13 @@ namespace Model
                 if (ts.TotalDays / 365 > 1)
                 {
                     int year = (int)(ts.TotalDays / 365);
-                    double temp = ts.TotalDays - year * 365;
-                    int month = (int)(temp / 30);
+                    int month = (int)((ts.TotalDays - year * 365) / 30);
                     return year + "岁" + month + "月";
                 }
                 else if (ts.TotalDays / 30 > 1)
                 {
                     int month = (int)(ts.TotalDays / 30);
-                    double temp = ts.TotalDays - month * 30;
-                    int day = (int)temp;
+                    int day = (int)(ts.TotalDays - month * 30);
                     return month + "月" + day + "天";
                 }
                 else if (ts.TotalDays > 1)
@@ -177,7 +175,7 @@ namespace Model
             set
             {
                 ageStr = value;
-                string num = "";
+                string unit = "";
                 int length = value.Length;
                 // Any non-empty text is parsed, so "5" gives 5岁.
                 if (length > 0)
@@ -187,25 +185,25 @@ namespace Model
                     {
                         if (value[i] <= '9')
                         {
-                            num = value.Substring(i + 1);
+                            unit = value.Substring(i + 1);
                             ageVal = Convert.ToDouble(value.Substring(0, i + 1));
 
-                            if (num == "小时" || num == "时")
+                            if (unit == "小时" || unit == "时")
                             {
                                 ageunit = "小时";
                                 break;
                             }
-                            if (num == "天" || num == "日")
+                            if (unit == "天" || unit == "日")
                             {
                                 ageunit = "天";
                                 break;
                             }
-                            if (num == "分钟" || num == "分")
+                            if (unit == "分钟" || unit == "分")
                             {
                                 ageunit = "分";
                                 break;
                             }
-                            if (num == "月")
+                            if (unit == "月")
                             {
                                 ageunit = "月";
                                 break;
