@@ -104,7 +104,7 @@ namespace Model
                 FullCode = root.SelectSingleNode("FullCode").InnerText;
                 OrderNo = int.Parse(root.SelectSingleNode("OrderNo").InnerText);
                 IsInvalid = root.SelectSingleNode("IsInvalid").InnerText == "1";
-                HospitalId = root.SelectSingleNode("HospitalId").InnerText; ;
+                HospitalId = root.SelectSingleNode("HospitalId").InnerText;
             }
             catch
             {

@@ -129,7 +129,7 @@ namespace Model.DICT
         /// </summary>
         public string GetInputFullCode()
         {
-            return this.FullCode; ;
+            return this.FullCode;
         }
 
         #endregion
